@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace melvaTra
+{
+	/// <summary>
+	/// Delegate for OnWaitOnMask; it has no bGet flag.
+	/// </summary>
+	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public delegate void _IMonitoringEvents_OnWaitOnMaskEventHandler([In] DateTime time, [In] EVENTS WaitMask);
+}

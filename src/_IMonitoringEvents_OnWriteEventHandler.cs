@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace melvaTra
+{
+	/// <summary>
+	/// Delegate for OnWrite; the array may be empty.
+	/// </summary>
+	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public delegate void _IMonitoringEvents_OnWriteEventHandler([In] DateTime time, [In] Array array);
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace melvaTra
+{
+	/// <summary>
+	/// Delegate for OnChange; it takes no arguments.
+	/// </summary>
+	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public delegate void _ISerialMonitorEvents_OnChangeEventHandler();
+}
