@@ -262,6 +262,9 @@ namespace melvaTra
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ISerialMonitor
     {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        melvaTra.IDeviceCollection Devices { [System.Runtime.InteropServices.DispIdAttribute(1)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         melvaTra.Monitoring CreateMonitor();
@@ -292,7 +295,7 @@ namespace melvaTra
     }
 
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute(((System.Type)(typeof(melvaTra._IMonitoringEvents))))]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute(typeof(melvaTra._IMonitoringEvents))]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("6D715240-762E-4A3B-9DD1-DD455648D48F")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -319,6 +322,34 @@ namespace melvaTra
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(6)]
         public virtual extern void RemoveNativeListener([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] melvaTra.INativeListener pListener);
+        
+        public virtual extern event melvaTra._IMonitoringEvents_OnConnectionEventHandler OnConnection;
+        public virtual extern event melvaTra._IMonitoringEvents_OnOpenEventHandler OnOpen;
+        public virtual extern event melvaTra._IMonitoringEvents_OnCloseEventHandler OnClose;
+        public virtual extern event melvaTra._IMonitoringEvents_OnReadEventHandler OnRead;
+        public virtual extern event melvaTra._IMonitoringEvents_OnWriteEventHandler OnWrite;
+        public virtual extern event melvaTra._IMonitoringEvents_OnTransmitEventHandler OnTransmit;
+        public virtual extern event melvaTra._IMonitoringEvents_OnBaudRateEventHandler OnBaudRate;
+        public virtual extern event melvaTra._IMonitoringEvents_OnSerialCharsEventHandler OnSerialChars;
+        public virtual extern event melvaTra._IMonitoringEvents_OnCommStatusEventHandler OnCommStatus;
+        public virtual extern event melvaTra._IMonitoringEvents_OnDTRRTSEventHandler OnDTRRTS;
+        public virtual extern event melvaTra._IMonitoringEvents_OnHandflowEventHandler OnHandflow;
+        public virtual extern event melvaTra._IMonitoringEvents_OnLineControlEventHandler OnLineControl;
+        public virtual extern event melvaTra._IMonitoringEvents_OnStatsEventHandler OnStats;
+        public virtual extern event melvaTra._IMonitoringEvents_OnTimeoutsEventHandler OnTimeouts;
+        public virtual extern event melvaTra._IMonitoringEvents_OnWaitMaskEventHandler OnWaitMask;
+        public virtual extern event melvaTra._IMonitoringEvents_OnPurgeEventHandler OnPurge;
+        public virtual extern event melvaTra._IMonitoringEvents_OnSetQueueSizeEventHandler OnSetQueueSize;
+        public virtual extern event melvaTra._IMonitoringEvents_OnSetBreakEventHandler OnSetBreak;
+        public virtual extern event melvaTra._IMonitoringEvents_OnDTREventHandler OnDTR;
+        public virtual extern event melvaTra._IMonitoringEvents_OnResetEventHandler OnReset;
+        public virtual extern event melvaTra._IMonitoringEvents_OnRTSEventHandler OnRTS;
+        public virtual extern event melvaTra._IMonitoringEvents_OnXOFFEventHandler OnXOFF;
+        public virtual extern event melvaTra._IMonitoringEvents_OnXONEventHandler OnXON;
+        public virtual extern event melvaTra._IMonitoringEvents_OnWaitOnMaskEventHandler OnWaitOnMask;
+        public virtual extern event melvaTra._IMonitoringEvents_OnGetModemStatusEventHandler OnGetModemStatus;
+        public virtual extern event melvaTra._IMonitoringEvents_OnGetPropertiesEventHandler OnGetProperties;
+        public virtual extern event melvaTra._IMonitoringEvents_OnClearStatsEventHandler OnClearStats;
     }
 
     [System.Runtime.InteropServices.GuidAttribute("5BA0EA59-F4D8-4A2E-B62E-A02AF87635F3")]
@@ -417,7 +448,7 @@ namespace melvaTra
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute(((System.Type)(typeof(melvaTra._ISerialMonitorEvents))))]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute(typeof(melvaTra._ISerialMonitorEvents))]
     [System.Runtime.InteropServices.GuidAttribute("E7E2D583-D071-47FA-A734-6107D58D118D")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class SerialMonitorClass : ISerialMonitor, SerialMonitor, _ISerialMonitorEvents_Event
@@ -426,6 +457,9 @@ namespace melvaTra
         /// <summary>
         /// Same rule as MonitoringClass: these DispIds must stay equal to those in ISerialMonitor.
         /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern melvaTra.IDeviceCollection Devices { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [System.Runtime.InteropServices.DispIdAttribute(1)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -438,6 +472,8 @@ namespace melvaTra
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]
         public virtual extern void DisplayActivationDialog([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("melvaTra.wireHWND")] ref melvaTra._RemotableHandle hWnd);
+        
+        public virtual extern event melvaTra._ISerialMonitorEvents_OnChangeEventHandler OnChange;
     }
 
     /// <summary>

@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Hidden, non-COM-visible delegate matching OnBaudRate; its signature must match DispId 7.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnBaudRateEventHandler([In] DateTime time, [In] uint BaudRate, [In] bool bGet);
 }

@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnClearStats; it carries only the event time.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnClearStatsEventHandler([In] DateTime time);
 }

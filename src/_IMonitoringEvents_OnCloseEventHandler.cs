@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnClose; it carries only the event time.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnCloseEventHandler([In] DateTime time);
 }

@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnCommStatus; Errors and HoldReasons stay raw bit fields.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnCommStatusEventHandler([In] DateTime time, [In] uint Errors, [In] uint HoldReasons, [In] uint AmountInInQueue, [In] uint AmountInOutQueue, [In] bool EofReceived, [In] bool WaitForImmediate);
 }

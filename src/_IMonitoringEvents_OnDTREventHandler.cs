@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnDTR; its signature must match DispId 19.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnDTREventHandler([In] DateTime time, [In] bool bSet);
 }

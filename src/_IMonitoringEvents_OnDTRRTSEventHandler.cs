@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnDTRRTS, carrying both line states together.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnDTRRTSEventHandler([In] DateTime time, [In] bool DTR, [In] bool RTS);
 }

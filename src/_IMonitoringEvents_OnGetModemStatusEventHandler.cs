@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnGetModemStatus; its signature must match DispId 25.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnGetModemStatusEventHandler([In] DateTime time, [In] MODEMSTATUS MODEMSTATUS);
 }

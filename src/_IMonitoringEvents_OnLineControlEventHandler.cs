@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnLineControl; WordLength is a plain uint, not an enum.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnLineControlEventHandler([In] DateTime time, [In] uint WordLength, [In] STOPBITS STOPBITS, [In] PARITY PARITY, [In] bool bGet);
 }

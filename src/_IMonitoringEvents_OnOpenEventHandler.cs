@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnOpen; its signature must match DispId 2.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnOpenEventHandler([In] DateTime time, [In] [MarshalAs(UnmanagedType.BStr)] string Name, [In] uint ProcessId);
 }

@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnPurge; its signature must match DispId 16.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnPurgeEventHandler([In] DateTime time, [In] PURGE PURGE);
 }

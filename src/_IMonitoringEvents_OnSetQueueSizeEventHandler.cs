@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnSetQueueSize; its signature must match DispId 17.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnSetQueueSizeEventHandler([In] DateTime time, [In] uint InSize, [In] uint OutSize);
 }

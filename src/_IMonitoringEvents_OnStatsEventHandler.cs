@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnStats; its six counters keep the interface order and may wrap.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnStatsEventHandler([In] DateTime time, [In] uint ReceivedCount, [In] uint TransmittedCount, [In] uint FrameErrorCount, [In] uint SerialOverrunErrorCount, [In] uint BufferOverrunErrorCount, [In] uint ParityErrorCount);
 }

@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnTimeouts; its five uint values keep the interface order exactly.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnTimeoutsEventHandler([In] DateTime time, [In] uint ReadIntervalTimeout, [In] uint ReadTotalTimeoutMultiplier, [In] uint ReadTotalTimeoutConstant, [In] uint WriteTotalTimeoutMultiplier, [In] uint WriteTotalTimeoutConstant, [In] bool bGet);
 }

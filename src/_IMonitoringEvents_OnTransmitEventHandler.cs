@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnTransmit; its signature must match DispId 6.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnTransmitEventHandler([In] DateTime time, [In] Array array);
 }

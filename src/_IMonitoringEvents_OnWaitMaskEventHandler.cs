@@ -6,7 +6,6 @@ namespace melvaTra
 	/// <summary>
 	/// Delegate for OnWaitMask; bGet marks a query rather than a change.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _IMonitoringEvents_OnWaitMaskEventHandler([In] DateTime time, [In] EVENTS WaitMask, [In] bool bGet);
 }

@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnWaitOnMask; it has no bGet flag.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnWaitOnMaskEventHandler([In] DateTime time, [In] EVENTS WaitMask);
 }

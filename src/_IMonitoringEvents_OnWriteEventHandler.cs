@@ -7,6 +7,5 @@ namespace melvaTra
 	/// Delegate for OnWrite; the array may be empty.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _IMonitoringEvents_OnWriteEventHandler([In] DateTime time, [In] Array array);
 }

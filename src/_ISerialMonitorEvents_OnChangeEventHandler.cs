@@ -6,6 +6,5 @@ namespace melvaTra
 	/// Delegate for OnChange; it takes no arguments.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISerialMonitorEvents_OnChangeEventHandler();
 }
