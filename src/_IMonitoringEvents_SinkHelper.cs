@@ -60,13 +60,13 @@ namespace melvaTra
 			}
 		}
 
-		public void OnGetProperties(System.DateTime dt, System.UInt16 wPacketLength, System.UInt16 wPacketVersion, System.UInt32 dwReserved1, System.UInt32 dwReserved2, System.UInt32 dwMaxTxQueue, System.UInt32 dwMaxRxQueue, BAUDRATES dwMaxBaud, PROVIDERTYPE dwProvSubType, PROVIDERCAPS dwProvCapabilities, PROVIDERSETTABLE dwSettableParams, BAUDRATES dwSettableBaud, DATABITS_ST wSettableData, STOPPARITY_ST wSettableStopParity)
+		public void OnGetProperties(System.DateTime dt, System.UInt16 wPacketLength, System.UInt16 wPacketVersion, System.UInt32 dwMaxTxQueue, System.UInt32 dwMaxRxQueue, System.UInt32 dwCurrentTxQueue, System.UInt32 dwCurrentRxQueue, BAUDRATES dwMaxBaud, PROVIDERTYPE dwProvSubType, PROVIDERCAPS dwProvCapabilities, PROVIDERSETTABLE dwSettableParams, BAUDRATES dwSettableBaud, DATABITS_ST wSettableData, STOPPARITY_ST wSettableStopParity)
 		{
 			if (m_OnGetPropertiesDelegate != null)
 			{
-				// All fourteen values are forwarded in the order they arrive, including the
-				// reserved ones. A handler signature must match this order exactly.
-				m_OnGetPropertiesDelegate(dt, wPacketLength, wPacketVersion, dwReserved1, dwReserved2, dwMaxTxQueue, dwMaxRxQueue, dwMaxBaud, dwProvSubType, dwProvCapabilities, dwSettableParams, dwSettableBaud, wSettableData, wSettableStopParity);
+				// All fourteen values are forwarded in the order they arrive. A handler signature
+				// must match this order exactly.
+				m_OnGetPropertiesDelegate(dt, wPacketLength, wPacketVersion, dwMaxTxQueue, dwMaxRxQueue, dwCurrentTxQueue, dwCurrentRxQueue, dwMaxBaud, dwProvSubType, dwProvCapabilities, dwSettableParams, dwSettableBaud, wSettableData, wSettableStopParity);
 			}
 		}
 
@@ -81,11 +81,11 @@ namespace melvaTra
 		/// <summary>
 		/// The second argument is an EVENTS mask and is passed through unchanged.
 		/// </summary>
-		public void OnWaitOnMask(System.DateTime dt, EVENTS dwModemStatus)
+		public void OnWaitOnMask(System.DateTime dt, EVENTS dwWaitMask)
 		{
 			if (m_OnWaitOnMaskDelegate != null)
 			{
-				m_OnWaitOnMaskDelegate(dt, dwModemStatus);
+				m_OnWaitOnMaskDelegate(dt, dwWaitMask);
 			}
 		}
 
@@ -153,27 +153,27 @@ namespace melvaTra
 			}
 		}
 
-		public void OnWaitMask(System.DateTime dt, EVENTS dwFlags, bool fProc)
+		public void OnWaitMask(System.DateTime dt, EVENTS dwFlags, bool fReadBack)
 		{
 			if (m_OnWaitMaskDelegate != null)
 			{
-				m_OnWaitMaskDelegate(dt, dwFlags, fProc);
+				m_OnWaitMaskDelegate(dt, dwFlags, fReadBack);
 			}
 		}
 
-		public void OnTimeouts(System.DateTime dt, System.UInt32 ReadIntervalTimeout, System.UInt32 ReadTotalTimeoutMultiplier, System.UInt32 ReadTotalTimeoutConstant, System.UInt32 WriteTotalTimeoutMultiplier, System.UInt32 WriteTotalTimeoutConstant, bool fWrite)
+		public void OnTimeouts(System.DateTime dt, System.UInt32 ReadIntervalTimeout, System.UInt32 ReadTotalTimeoutMultiplier, System.UInt32 ReadTotalTimeoutConstant, System.UInt32 WriteTotalTimeoutMultiplier, System.UInt32 WriteTotalTimeoutConstant, bool fReadBack)
 		{
 			if (m_OnTimeoutsDelegate != null)
 			{
-				m_OnTimeoutsDelegate(dt, ReadIntervalTimeout, ReadTotalTimeoutMultiplier, ReadTotalTimeoutConstant, WriteTotalTimeoutMultiplier, WriteTotalTimeoutConstant, fWrite);
+				m_OnTimeoutsDelegate(dt, ReadIntervalTimeout, ReadTotalTimeoutMultiplier, ReadTotalTimeoutConstant, WriteTotalTimeoutMultiplier, WriteTotalTimeoutConstant, fReadBack);
 			}
 		}
 
-		public void OnStats(System.DateTime dt, System.UInt32 cInQueue, System.UInt32 cOutQueue, System.UInt32 dwCommEventMask, System.UInt32 dwEventMask, System.UInt32 dwErrors, System.UInt32 dwPending)
+		public void OnStats(System.DateTime dt, System.UInt32 dwReceivedCount, System.UInt32 dwTransmittedCount, System.UInt32 dwFrameErrorCount, System.UInt32 dwSerialOverrunErrorCount, System.UInt32 dwBufferOverrunErrorCount, System.UInt32 dwParityErrorCount)
 		{
 			if (m_OnStatsDelegate != null)
 			{
-				m_OnStatsDelegate(dt, cInQueue, cOutQueue, dwCommEventMask, dwEventMask, dwErrors, dwPending);
+				m_OnStatsDelegate(dt, dwReceivedCount, dwTransmittedCount, dwFrameErrorCount, dwSerialOverrunErrorCount, dwBufferOverrunErrorCount, dwParityErrorCount);
 			}
 		}
 
@@ -201,11 +201,11 @@ namespace melvaTra
 			}
 		}
 
-		public void OnCommStatus(System.DateTime dt, System.UInt32 dwErrors, System.UInt32 cbInQue, System.UInt32 cbOutQue, System.UInt32 dwCommEvents, bool fCTS, bool fRLSD)
+		public void OnCommStatus(System.DateTime dt, System.UInt32 dwErrors, System.UInt32 dwHoldReasons, System.UInt32 cbInQue, System.UInt32 cbOutQue, bool fEofReceived, bool fWaitForImmediate)
 		{
 			if (m_OnCommStatusDelegate != null)
 			{
-				m_OnCommStatusDelegate(dt, dwErrors, cbInQue, cbOutQue, dwCommEvents, fCTS, fRLSD);
+				m_OnCommStatusDelegate(dt, dwErrors, dwHoldReasons, cbInQue, cbOutQue, fEofReceived, fWaitForImmediate);
 			}
 		}
 
@@ -262,14 +262,14 @@ namespace melvaTra
 		}
 
 		/// <summary>
-		/// The device name may be any string the source supplies, and it is passed on without
+		/// The process name may be any string the source supplies, and it is passed on without
 		/// checks.
 		/// </summary>
-		public void OnOpen(System.DateTime dt, string szDeviceName, System.UInt32 dwReserved)
+		public void OnOpen(System.DateTime dt, string szProcessName, System.UInt32 dwProcessId)
 		{
 			if (m_OnOpenDelegate != null)
 			{
-				m_OnOpenDelegate(dt, szDeviceName, dwReserved);
+				m_OnOpenDelegate(dt, szProcessName, dwProcessId);
 			}
 		}
 
