@@ -44,7 +44,7 @@ namespace melvaTra
 		public _IMonitoringEvents_OnOpenEventHandler m_OnOpenDelegate;
 		public _IMonitoringEvents_OnConnectionEventHandler m_OnConnectionDelegate;
 		/// <summary>
-		/// Stays 0 from construction. Nothing in this class reads or changes it afterwards.
+		/// Stays 0 until the event provider stores its connection cookie here.
 		/// </summary>
 		public int m_dwCookie;
 
